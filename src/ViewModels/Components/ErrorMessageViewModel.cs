@@ -1,0 +1,5 @@
+namespace UI_DSM.Client.ViewModels.Components;
+
+public interface IErrorMessageViewModel;
+
+public class ErrorMessageViewModel : IErrorMessageViewModel;

@@ -1,0 +1,29 @@
+using UI_DSM.Client.ViewModels.Components;
+using UI_DSM.Client.ViewModels.Components.Administration;
+using UI_DSM.Server;
+
+namespace UI_DSM.Client.ViewModels.Pages.Administration.RolePages;
+
+public interface IRolePageViewModel
+{
+	RoleDetailsViewModel RoleDetailsViewModel { get; }
+	IErrorMessageViewModel ErrorMessageViewModel { get; }
+	bool ModificationEnabled { get; set; }
+	Task UpdateRole();
+	Task OnInitializedAsync(Guid roleId);
+}
+
+public class RolePageViewModel(ServerStandIn server, IErrorMessageViewModel errorMessage) : IRolePageViewModel
+{
+	public RoleDetailsViewModel RoleDetailsViewModel { get; } = new();
+	public IErrorMessageViewModel ErrorMessageViewModel => errorMessage;
+	public bool ModificationEnabled { get; set; }
+
+	public Task UpdateRole() => Task.CompletedTask;
+
+	public Task OnInitializedAsync(Guid roleId)
+	{
+		RoleDetailsViewModel.Role = server.Roles.Find(x => x.Id == roleId);
+		return Task.CompletedTask;
+	}
+}
