@@ -1,10 +1,8 @@
 using Microsoft.AspNetCore.Components.WebAssembly.Hosting;
 using UI_DSM.Client;
-using UI_DSM.Client.ViewModels.Components;
 using UI_DSM.Client.ViewModels.Pages.Administration;
 using UI_DSM.Client.ViewModels.Pages.Administration.ProjectPages;
 using UI_DSM.Client.ViewModels.Pages.Administration.RolePages;
-using UI_DSM.Server;
 
 var builder = WebAssemblyHostBuilder.CreateDefault(args);
 builder.RootComponents.Add<App>("#app");

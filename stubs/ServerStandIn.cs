@@ -1,5 +1,4 @@
 // Stand-in for the client's server, a separate program: keeps its data in memory
-using UI_DSM.Shared.Models;
 
 namespace UI_DSM.Server;
 

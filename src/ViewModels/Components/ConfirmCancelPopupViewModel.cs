@@ -1,6 +1,5 @@
 using DevExpress.Blazor;
 using Microsoft.AspNetCore.Components;
-using ReactiveUI;
 
 namespace UI_DSM.Client.ViewModels.Components;
 

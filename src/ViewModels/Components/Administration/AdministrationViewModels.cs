@@ -1,6 +1,3 @@
-using ReactiveUI;
-using UI_DSM.Shared.Models;
-
 namespace UI_DSM.Client.ViewModels.Components.Administration;
 
 public class UserRegistrationViewModel;

@@ -1,10 +1,5 @@
 using DynamicData;
 using Microsoft.AspNetCore.Components;
-using ReactiveUI;
-using UI_DSM.Client.ViewModels.Components;
-using UI_DSM.Client.ViewModels.Components.Administration;
-using UI_DSM.Server;
-using UI_DSM.Shared.Models;
 
 namespace UI_DSM.Client.ViewModels.Pages.Administration;
 

@@ -1,8 +1,3 @@
-using ReactiveUI;
-using UI_DSM.Client.ViewModels.Components;
-using UI_DSM.Client.ViewModels.Components.Administration;
-using UI_DSM.Server;
-
 namespace UI_DSM.Client.ViewModels.Pages.Administration.ProjectPages;
 
 public interface IProjectPageViewModel

@@ -1,7 +1,3 @@
-using UI_DSM.Client.ViewModels.Components;
-using UI_DSM.Client.ViewModels.Components.Administration;
-using UI_DSM.Server;
-
 namespace UI_DSM.Client.ViewModels.Pages.Administration.RolePages;
 
 public interface IRolePageViewModel
