@@ -30,7 +30,7 @@ public class PageTests : BunitContext
 		var page = Render<UserManagement>();
 		Click(page, "View details");
 		Assert.Contains("UserName: admin", page.Markup);
-		Assert.Contains("Administrator: yes", page.Markup);
+		Assert.Contains("Administrator: True", page.Markup);
 		Click(page, "x");
 		Assert.Empty(page.FindAll(".popup"));
 	}
@@ -58,6 +58,22 @@ public class PageTests : BunitContext
 		page.Find("input").Change(true);
 		Assert.Empty(page.FindAll(":disabled"));
 		Assert.Contains("Role not found...", Render<RolePage>(x => x.Add(p => p.RoleId, Demo)).Markup);
+	}
+
+	[Fact]
+	public void UpdatesRoleOnlyWithValidName()
+	{
+		var role = Services.GetService<ServerStandIn>()!.Roles[0];
+		var page = Render<RolePage>(x => x.Add(p => p.RoleId, Reviewer));
+		page.Find("input").Change(true);
+		page.Find("input:not([type])").Change("");
+		page.Find("form").Submit();
+		Assert.Contains("is required", page.Markup);
+		Assert.Equal("Reviewer", role.RoleName);
+		page.Find("input:not([type])").Change("Author");
+		page.Find("form").Submit();
+		Assert.Equal("Author", role.RoleName);
+		Assert.Equal(2, page.FindAll(":disabled").Count);
 	}
 
 	[Fact]

@@ -10,7 +10,7 @@ public class UserEntity
 	public bool IsAdmin { get; set; }
 }
 
-public class Role
+public record Role
 {
 	public Guid Id { get; set; }
 	[Required]

@@ -15,11 +15,16 @@ public class RolePageViewModel(ServerStandIn server, IErrorMessageViewModel erro
 	public IErrorMessageViewModel ErrorMessageViewModel => errorMessage;
 	public bool ModificationEnabled { get; set; }
 
-	public Task UpdateRole() => Task.CompletedTask;
+	public Task UpdateRole()
+	{
+		server.Roles.Find(x => x.Id == RoleDetailsViewModel.Role!.Id)!.RoleName = RoleDetailsViewModel.Role!.RoleName;
+		ModificationEnabled = false;
+		return Task.CompletedTask;
+	}
 
 	public Task OnInitializedAsync(Guid roleId)
 	{
-		RoleDetailsViewModel.Role = server.Roles.Find(x => x.Id == roleId);
+		RoleDetailsViewModel.Role = server.Roles.Find(x => x.Id == roleId) is { } role ? role with { } : null;
 		return Task.CompletedTask;
 	}
 }
