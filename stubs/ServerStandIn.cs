@@ -1,5 +1,4 @@
 // Stand-in for the client's server, a separate program: keeps its data in memory
-
 namespace UI_DSM.Server;
 
 public class ServerStandIn
